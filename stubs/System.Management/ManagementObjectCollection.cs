@@ -1,0 +1,16 @@
+// Stand-in for WMI (System.Management): the instances that ManagementObjectSearcher.Get found.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace System.Management
+{
+    public class ManagementObjectCollection : IEnumerable<ManagementObject>
+    {
+        private readonly List<ManagementObject> objects;
+
+        internal ManagementObjectCollection(List<ManagementObject> objects) { this.objects = objects; }
+
+        public IEnumerator<ManagementObject> GetEnumerator() { return this.objects.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return this.GetEnumerator(); }
+    }
+}
