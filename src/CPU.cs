@@ -13,14 +13,15 @@ namespace EvvoVo
         public override void SetCurrentUserSystemSpec()
         {
             double Value = 0;
-            ManagementObjectSearcher search = new ManagementObjectSearcher("select * from Win32_Processor");
-            // With several processors only the last one's speed and core count are kept.
-            foreach (ManagementObject obj in search.Get())
-            {
-                // MaxClockSpeed is reported in MHz; e.g. 3400 becomes "3.4" for GHz.
-                Value = Convert.ToDouble(obj["MaxClockSpeed"]); //Mhz Value
-                CoreCount = int.Parse(obj["NumberOfCores"].ToString());
-            }
+            using (ManagementObjectSearcher search = new ManagementObjectSearcher("select * from Win32_Processor"))
+            using (ManagementObjectCollection objs = search.Get())
+                // With several processors only the last one's speed and core count are kept.
+                foreach (ManagementObject obj in objs)
+                {
+                    // MaxClockSpeed is reported in MHz; e.g. 3400 becomes "3.4" for GHz.
+                    Value = Convert.ToDouble(obj["MaxClockSpeed"]); //Mhz Value
+                    CoreCount = int.Parse(obj["NumberOfCores"].ToString());
+                }
             this.Value = Value.ToString();
             // Any Measured other than "GHz" or "MHz" keeps the raw MHz string.
             if (this.Measured == "GHz")

@@ -8,9 +8,10 @@ namespace EvvoVo
         public IE(string Value) : base(Value, null) { this.Type = "IE"; }
         public override void SetCurrentUserSystemSpec()
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer");
-            // IE 10 and later keep their version in svcVersion; older ones only in Version.
-            string version = (string)(key.GetValue("svcVersion") ?? key.GetValue("Version"));
+            string version;
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Internet Explorer"))
+                // IE 10 and later keep their version in svcVersion; older ones only in Version.
+                version = (string)(key.GetValue("svcVersion") ?? key.GetValue("Version"));
             // Only the major number, e.g. "11.0.9600.18860" gives "11", so that CompareSpec(IE, IE) can parse it.
             this.Value = version.Split('.')[0];
         }

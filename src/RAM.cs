@@ -12,10 +12,11 @@ namespace EvvoVo
         public override void SetCurrentUserSystemSpec()
         {
             double capacity = 0;
-            ManagementObjectSearcher search = new ManagementObjectSearcher("select * from Win32_PhysicalMemory");
-            // Capacity is each module's size in bytes; all modules are summed.
-            foreach (ManagementObject obj in search.Get())
-                capacity += Convert.ToDouble(obj["Capacity"]);
+            using (ManagementObjectSearcher search = new ManagementObjectSearcher("select * from Win32_PhysicalMemory"))
+            using (ManagementObjectCollection objs = search.Get())
+                // Capacity is each module's size in bytes; all modules are summed.
+                foreach (ManagementObject obj in objs)
+                    capacity += Convert.ToDouble(obj["Capacity"]);
             // In GiB to two decimals, e.g. two modules of 4294967296 bytes give 8.
             this.Value = Math.Round(capacity / 1024 / 1024 / 1024, 2);
         }

@@ -132,12 +132,13 @@ namespace EvvoVo
             {
                 // A missing key makes OpenSubKey return null, and a missing "path" value leaves
                 // path null; either case throws here and is caught, giving false.
-                string path =
-                     (string)(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\IEXPLORE.EXE")
-                                 .GetValue("path"));
-                // An empty registry value counts as not installed.
-                if (!path.Equals(""))
-                    return true;
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\IEXPLORE.EXE"))
+                {
+                    string path = (string)(key.GetValue("path"));
+                    // An empty registry value counts as not installed.
+                    if (!path.Equals(""))
+                        return true;
+                }
             }
             catch (Exception e)
             {
@@ -149,11 +150,12 @@ namespace EvvoVo
         {
             try
             {
-                string path =
-                     (string)(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe")
-                                 .GetValue("path"));
-                if (!path.Equals(""))
-                    return true;
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\chrome.exe"))
+                {
+                    string path = (string)(key.GetValue("path"));
+                    if (!path.Equals(""))
+                        return true;
+                }
             }
             catch (Exception e)
             {
@@ -165,11 +167,12 @@ namespace EvvoVo
         {
             try
             {
-                string path =
-                     (string)(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\msedge.exe")
-                                 .GetValue("path"));
-                if (!path.Equals(""))
-                    return true;
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\msedge.exe"))
+                {
+                    string path = (string)(key.GetValue("path"));
+                    if (!path.Equals(""))
+                        return true;
+                }
             }
             catch (Exception e)
             {

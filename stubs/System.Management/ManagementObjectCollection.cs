@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace System.Management
 {
-    public class ManagementObjectCollection : IEnumerable<ManagementObject>
+    public class ManagementObjectCollection : IEnumerable<ManagementObject>, IDisposable
     {
         private readonly List<ManagementObject> objects;
 
@@ -12,5 +12,8 @@ namespace System.Management
 
         public IEnumerator<ManagementObject> GetEnumerator() { return this.objects.GetEnumerator(); }
         IEnumerator IEnumerable.GetEnumerator() { return this.GetEnumerator(); }
+
+        // Holds no WMI objects to release.
+        public void Dispose() { }
     }
 }

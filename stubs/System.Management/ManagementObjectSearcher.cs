@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly string queryString;
 
@@ -24,5 +24,8 @@ namespace System.Management
                 .Select(fields => new ManagementObject(fields.Skip(1)))
                 .ToList());
         }
+
+        // Holds no WMI connection to release.
+        public void Dispose() { }
     }
 }
